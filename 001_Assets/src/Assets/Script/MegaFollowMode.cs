@@ -1,0 +1,8 @@
+using UnityEngine;
+
+/** Determines how the spline will be traversed */
+public enum MegaFollowMode
+{
+	Alpha,
+	Distance,
+}

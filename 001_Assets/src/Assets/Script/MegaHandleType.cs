@@ -1,0 +1,8 @@
+using UnityEngine;
+
+/** Edit mode for spline nodes */
+public enum MegaHandleType
+{
+	Position,
+	Free,
+}

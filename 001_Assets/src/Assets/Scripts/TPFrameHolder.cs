@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public interface TPFrameHolder
+{
+	void addFrame(TPFameInfo frame);
+}

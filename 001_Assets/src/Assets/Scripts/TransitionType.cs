@@ -1,0 +1,7 @@
+using UnityEngine;
+
+public enum TransitionType
+{
+	Move,
+	Fade,
+}

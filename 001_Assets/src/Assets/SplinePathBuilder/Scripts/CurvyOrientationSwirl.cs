@@ -1,0 +1,8 @@
+using UnityEngine;
+
+public enum CurvyOrientationSwirl
+{
+	None,
+	Segment,
+	Spline,
+}

@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public enum MegaHoseSmooth
+{
+	SMOOTHALL,
+	SMOOTHNONE,
+	SMOOTHSIDES,
+	SMOOTHSEGS,
+}

@@ -1,0 +1,15 @@
+using UnityEngine;
+
+public enum MegaLoftEaseType
+{
+	Sine,
+	Expo,
+	Circ,
+	Quad,
+	Cubic,
+	Quart,
+	Quint,
+	Back,
+	Square,
+	Lerp,
+}

@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public enum MegaRopeType
+{
+	Rope,
+	Chain,
+	Hose,
+	Object,
+}

@@ -1,0 +1,10 @@
+using UnityEngine;
+
+public enum MegaLoftRuleType
+{
+	Start,
+	End,
+	Filler,
+	Regular,
+	Placed,
+}

@@ -1,0 +1,8 @@
+using UnityEngine;
+
+/** Determines how objects are transformed between two nodes */
+public enum MegaWalkMode
+{
+	Alpha,
+	Distance,
+}

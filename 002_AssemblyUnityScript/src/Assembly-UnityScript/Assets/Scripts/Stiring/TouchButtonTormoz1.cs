@@ -1,0 +1,32 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class TouchButtonTormoz1 : MonoBehaviour
+{
+  public TouchButtonTormoz1()
+  {
+  }
+
+  public virtual void Update()
+  {
+    if ((double) GameObject.Find("io").transform.position.y != 1.0)
+      return;
+    if (Input.touches.Length <= 0)
+      return;
+    for (int index = 0; index < Input.touchCount; ++index)
+    {
+      if (this.guiTexture.HitTest((Vector3) Input.GetTouch(index).position, (Camera) null))
+      {
+        if (Input.GetTouch(index).phase == TouchPhase.Began)
+          GUI.color = Color.green;
+        if (Input.GetTouch(index).phase == TouchPhase.Ended)
+          GUI.color = Color.gray;
+      }
+    }
+  }
+
+  public virtual void Main()
+  {
+  }
+}

@@ -1,0 +1,38 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class sdada : MonoBehaviour
+{
+  public GUISkin skinGui;
+  private float guiRatioX;
+  private float guiRatioY;
+  private float sWidth;
+  private float sHeight;
+  private Vector3 GUIsF;
+  public int sizegui;
+
+  public sdada()
+  {
+  }
+
+  public virtual void Awake()
+  {
+    this.sWidth = (float) Screen.width;
+    this.sHeight = (float) Screen.height;
+    this.guiRatioX = this.sWidth / 1920f * (float) this.sizegui;
+    this.guiRatioY = this.sHeight / 1080f * (float) this.sizegui;
+    this.GUIsF = new Vector3(this.guiRatioX, this.guiRatioY, 1f);
+  }
+
+  public virtual void OnGUI()
+  {
+    GUI.skin = this.skinGui;
+    GUI.matrix = Matrix4x4.TRS(new Vector3(this.GUIsF.x, this.GUIsF.y, 0.0f), Quaternion.identity, this.GUIsF);
+    GUI.Button(new Rect(1f, 4f, 50f, 51f), "hello");
+  }
+
+  public virtual void Main()
+  {
+  }
+}

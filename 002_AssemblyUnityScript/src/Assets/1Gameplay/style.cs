@@ -1,0 +1,24 @@
+using UnityEngine;
+
+[System.Serializable]
+public enum CharacterState
+{
+	Idle = 0,
+	Walking = 1,
+	Trotting = 2,
+	Running = 3,
+	Jumping = 4,
+}
+
+[System.Serializable]
+public class style : MonoBehaviour
+{
+	
+	public virtual void Start()
+	{
+	}
+	
+	public virtual void Update()
+	{
+	}
+}

@@ -1,0 +1,7 @@
+using UnityEngine;
+
+[System.Serializable]
+public class MycarControl : MonoBehaviour
+{
+	public static int moshe;
+}

@@ -27,7 +27,7 @@ namespace UnityEngine
 
 		public static Object Instantiate(Object original)
 		{
-			GameObject source = original as GameObject ?? ((Component)original).gameObject;
+			GameObject source = Owner(original);
 			GameObject copy = new GameObject(source.name);
 			copy.components.Clear();
 			foreach (Component c in source.components)
@@ -55,7 +55,7 @@ namespace UnityEngine
 		public static Object Instantiate(Object original, Vector3 position, Quaternion rotation)
 		{
 			Object copy = Instantiate(original);
-			Transform transform = (copy as GameObject ?? ((Component)copy).gameObject).transform;
+			Transform transform = Owner(copy).transform;
 			transform.position = position;
 			transform.rotation = rotation;
 			return copy;
@@ -63,7 +63,13 @@ namespace UnityEngine
 
 		public static void DontDestroyOnLoad(Object obj)
 		{
-			Host.Kept.Add(obj as GameObject ?? ((Component)obj).gameObject);
+			Host.Kept.Add(Owner(obj));
+		}
+
+		// The object itself, or the object that a component sits on.
+		static GameObject Owner(Object obj)
+		{
+			return obj as GameObject ?? ((Component)obj).gameObject;
 		}
 	}
 

@@ -50,7 +50,7 @@ public class motostyle : MonoBehaviour {
 		snumb = 1;
 		}
 
-		if (snumb < 0)
+		if (snumb < 1)
 		{
 		snumb = 7;
 		}

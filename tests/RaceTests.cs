@@ -92,12 +92,17 @@ public class RaceTests : GameTest
 		Race race = Started();
 		Assert.Equal(race.player.Checkpoint5.transform.position, race.rival2.Checkpoint5.transform.position);
 		Assert.Equal(race.player.Checkpoint5.transform.position, race.rival3.Checkpoint5.transform.position);
-		Pass(1, 12, race.rival2, race.rival3);
+		Pass(1, 1, race.rival2, race.rival3);
 		Trigger(race.rival2, "Untagged");
 		Trigger(race.rival3, "Untagged");
 		Steps(3);
 		Assert.Equal(Vector3.zero, race.rival2.transform.position);
 		Steps(1);
+		Assert.Equal((new Vector3(10f, 0f, 0f), new Vector3(10f, 0f, 0f)), (race.rival2.transform.position, race.rival3.transform.position));
+		Pass(2, 12, race.rival2, race.rival3);
+		Trigger(race.rival2, "Untagged");
+		Trigger(race.rival3, "Untagged");
+		Steps(4);
 		Assert.Equal((new Vector3(120f, 0f, 0f), new Vector3(120f, 0f, 0f)), (race.rival2.transform.position, race.rival3.transform.position));
 		Assert.NotNull(GameObject.Find("reff"));
 		Pass(1, 20, race.rival1);
@@ -236,20 +241,20 @@ public class RaceTests : GameTest
 	public void BrakeButtonsColourOnTouchAndFingersAreCounted()
 	{
 		GameObject io = Scene.Make("io", 1f);
-		Inset(Add<TouchButtonTormoz1>("brake 1"));
+		GUITexture brake1 = Inset(Add<TouchButtonTormoz1>("brake 1")).GetComponent<GUITexture>();
 		GUITexture brake2 = Inset(Add<TouchButtonTormoz2>("brake 2")).GetComponent<GUITexture>();
 		Add<povorot>("fingers");
 		Host.SetTouches(Finger(50f, TouchPhase.Began), Finger(500f, TouchPhase.Ended));
 		Host.Step(0.5f);
-		Assert.Equal((Color.green, new Color(0.6f, 1f, 0.1f, 0.5f)), (GUI.color, brake2.color));
+		Assert.Equal((Color.green, new Color(0.6f, 1f, 0.1f, 0.5f)), (brake1.color, brake2.color));
 		Assert.Contains("User has 1 finger(s) touching the screen", Printed);
 		Host.SetTouches(Finger(50f, TouchPhase.Ended));
 		Host.Step(0.5f);
-		Assert.Equal((Color.gray, Color.grey), (GUI.color, brake2.color));
+		Assert.Equal((Color.gray, Color.grey), (brake1.color, brake2.color));
 		io.transform.position = Vector3.zero;
 		Host.SetTouches(Finger(50f, TouchPhase.Began));
 		Host.Step(0.5f);
-		Assert.Equal(Color.gray, GUI.color);
+		Assert.Equal(Color.gray, brake1.color);
 	}
 
 	[Fact]
@@ -274,7 +279,8 @@ public class RaceTests : GameTest
 		Assert.Contains(kept.gameObject, Host.Kept);
 		Transform sky = Add<SkyHeightSetter>("sky", 5f).transform, start = Add<StartHeightSetter>("start", 7f).transform;
 		Transform target = Scene.Make("target").transform;
-		target.rotation = new Quaternion(0f, 0.6f, 0f, 0.8f);
+		// Tilted and turned: howrot1 takes the turn alone.
+		target.eulerAngles = new Vector3(30f, 90f, 0f);
 		howrot rot = Add<howrot>("rot");
 		howrot1 rot1 = Add<howrot1>("rot1");
 		rot.Target = rot1.Target = target;
@@ -286,7 +292,9 @@ public class RaceTests : GameTest
 		menga timer = Add<menga>("timer");
 		Steps(3);
 		Assert.Equal((-1400f, 2f, 1.5f), (sky.position.y, start.position.y, timer.Timer));
-		Assert.Equal((target.rotation, new Quaternion(0f, 0.6f, 0f, 1f)), (rot.transform.rotation, rot1.transform.rotation));
+		Assert.Equal(target.rotation, rot.transform.rotation);
+		Quaternion turned = rot1.transform.rotation;
+		Assert.Equal((0f, 0.7071f, 0f, 0.7071f), (turned.x, System.MathF.Round(turned.y, 4), turned.z, System.MathF.Round(turned.w, 4)));
 		start.position = new Vector3(0f, 9f, 0f);
 		Steps(1);
 		Assert.Equal((2f, 0f), (start.position.y, timer.Timer));

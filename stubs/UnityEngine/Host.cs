@@ -92,7 +92,6 @@ namespace UnityEngine
 			OpenedURL = null;
 			QuitAsked = false;
 			GUI.matrix = Matrix4x4.identity;
-			GUI.color = Color.white;
 		}
 
 		static bool Running(MonoBehaviour b)

@@ -245,6 +245,28 @@ namespace UnityEngine
 		public Vector3 position;
 		public Quaternion rotation = Quaternion.identity;
 
+		// In degrees, in Unity's order: about z first, then x, then y.
+		public Vector3 eulerAngles
+		{
+			get
+			{
+				float x = rotation.x, y = rotation.y, z = rotation.z, w = rotation.w;
+				return new Vector3(
+					Degrees(Math.Asin(Math.Clamp(2f * (w * x - y * z), -1f, 1f))),
+					Degrees(Math.Atan2(2f * (x * z + w * y), 1f - 2f * (x * x + y * y))),
+					Degrees(Math.Atan2(2f * (x * y + w * z), 1f - 2f * (x * x + z * z))));
+			}
+			set
+			{
+				System.Numerics.Quaternion turn = System.Numerics.Quaternion.CreateFromYawPitchRoll(
+					Radians(value.y), Radians(value.x), Radians(value.z));
+				rotation = new Quaternion(turn.X, turn.Y, turn.Z, turn.W);
+			}
+		}
+
+		static float Degrees(double radians) { return (float)(radians * 180.0 / Math.PI); }
+		static float Radians(float degrees) { return (float)(degrees * Math.PI / 180.0); }
+
 		public void Translate(Vector3 translation)
 		{
 			System.Numerics.Vector3 moved = System.Numerics.Vector3.Transform(

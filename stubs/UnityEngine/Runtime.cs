@@ -108,7 +108,6 @@ namespace UnityEngine
 	{
 		public static Matrix4x4 matrix = Matrix4x4.identity;
 		public static GUISkin skin;
-		public static Color color = Color.white;
 
 		public static bool Button(Rect position, string text) { return false; }
 	}

@@ -70,9 +70,9 @@ public class stalk4 : MonoBehaviour
 			all = CheckpointsPassed - DistanceToCheckpoint/1000;
 			DistanceToCheckpoint = Vector3.Distance(cube.position, NextCheckpoint.position);
 			totaltime = string.Format("{0:0}:{1:00}", minutes, seconds);
-			besttime = string.Format("{0:0}:{1:00}", bestmin, bestsec);
 			bestmin = Mathf.FloorToInt(bestlap/60);
 			bestsec = Mathf.FloorToInt(bestlap - bestmin * 60);
+			besttime = string.Format("{0:0}:{1:00}", bestmin, bestsec);
 			if (GameObject.Find("cubik").transform.position.y == 1 && alls == d)
 			{
 				Times += Time.deltaTime;

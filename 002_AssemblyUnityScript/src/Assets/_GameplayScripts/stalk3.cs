@@ -121,6 +121,11 @@ public class stalk3 : MonoBehaviour
 	
 	public virtual void respawn()
 	{
+		if (CheckpointsPassed == 1)
+		{
+			bike.position = Checkpoint1.transform.position;
+			bike.rotation = Checkpoint1.transform.rotation;
+		}
 		if (CheckpointsPassed == 2)
 		{
 			bike.position = Checkpoint2.transform.position;
@@ -236,9 +241,9 @@ public class stalk3 : MonoBehaviour
 			all = CheckpointsPassed - DistanceToCheckpoint/1000;
 			DistanceToCheckpoint = Vector3.Distance(cube.position, NextCheckpoint.position);
 			totaltime = string.Format("{0:0}:{1:00}", minutes, seconds);
-			besttime = string.Format("{0:0}:{1:00}", bestmin, bestsec);
 			bestmin = Mathf.FloorToInt(bestlap/60);
 			bestsec = Mathf.FloorToInt(bestlap - bestmin * 60);
+			besttime = string.Format("{0:0}:{1:00}", bestmin, bestsec);
 			if (GameObject.Find("cubik").transform.position.y == 1 && alls == d)
 			{
 				Times += Time.deltaTime;

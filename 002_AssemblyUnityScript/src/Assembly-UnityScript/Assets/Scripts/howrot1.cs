@@ -16,10 +16,10 @@ public class howrot1 : MonoBehaviour
 
   public virtual void Update()
   {
-    float targetY = this.Target.rotation.y;
-    Quaternion rotation = this.transform.rotation;
+    float targetY = this.Target.eulerAngles.y;
+    Vector3 rotation = this.transform.eulerAngles;
     rotation.y = targetY;
-    this.transform.rotation = rotation;
+    this.transform.eulerAngles = rotation;
   }
 
   public virtual void Main()

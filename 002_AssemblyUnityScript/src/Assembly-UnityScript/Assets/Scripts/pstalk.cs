@@ -83,9 +83,9 @@ public partial class pstalk : MonoBehaviour
   {
     bool flag = true;
     this.totaltime = string.Format("{0:0}:{1:00}", (object) this.minutes, (object) this.seconds);
-    this.besttime = string.Format("{0:0}:{1:00}", (object) this.bestmin, (object) this.bestsec);
     this.bestmin = Mathf.FloorToInt(this.bestlap / 60f);
     this.bestsec = (float) Mathf.FloorToInt(this.bestlap - this.bestmin * 60f);
+    this.besttime = string.Format("{0:0}:{1:00}", (object) this.bestmin, (object) this.bestsec);
     this.guiTime.text = string.Empty + this.totaltime;
     if ((double) GameObject.Find("cubik").transform.position.y == 1.0)
     {

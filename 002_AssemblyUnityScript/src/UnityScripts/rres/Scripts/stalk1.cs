@@ -63,9 +63,9 @@ public class stalk1 : MonoBehaviour {
 			all = WaypointsReached-(DistanceToTarget)/1000;
 			DistanceToTarget = Vector3.Distance(cube.position,CurrentTarget.position);
 			totaltime = string.Format ("{0:0}:{1:00}",minutes, seconds);
-			besttime = string.Format ("{0:0}:{1:00}", bestmin, bestsec);
 			bestmin = Mathf.FloorToInt(bestlap/60);
 			bestsec = Mathf.FloorToInt(bestlap-(bestmin*60));
+			besttime = string.Format ("{0:0}:{1:00}", bestmin, bestsec);
 			if (GameObject.Find("cubik").transform.position.y == 1 && (alls == true)){
 				Times += Time.deltaTime;
 				minutes = Mathf.FloorToInt(Times/60);

@@ -116,6 +116,11 @@ public class stalk2 : MonoBehaviour {
 	}
 	public void respawn()
 	{
+		if (WaypointsReached == 1)
+		{
+			bike.position =Checkpoint1.transform.position;
+			bike.rotation = Checkpoint1.transform.rotation;
+		}
 		if (WaypointsReached == 2)
 		{
 			bike.position =Checkpoint2.transform.position;
@@ -229,9 +234,9 @@ public class stalk2 : MonoBehaviour {
 			all = WaypointsReached-(DistanceToTarget)/1000;
 			DistanceToTarget = Vector3.Distance(cube.position,CurrentTarget.position);
 			totaltime = string.Format ("{0:0}:{1:00}",minutes, seconds);
-			besttime = string.Format ("{0:0}:{1:00}", bestmin, bestsec);
 			bestmin = Mathf.FloorToInt(bestlap/60);
 			bestsec = Mathf.FloorToInt(bestlap-(bestmin*60));
+			besttime = string.Format ("{0:0}:{1:00}", bestmin, bestsec);
 			if (GameObject.Find("cubik").transform.position.y == 1 && (alls == true)){
 				Times += Time.deltaTime;
 				minutes = Mathf.FloorToInt(Times/60);

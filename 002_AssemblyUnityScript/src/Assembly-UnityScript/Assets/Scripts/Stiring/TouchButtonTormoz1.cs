@@ -19,9 +19,9 @@ public class TouchButtonTormoz1 : MonoBehaviour
       if (this.guiTexture.HitTest((Vector3) Input.GetTouch(index).position, (Camera) null))
       {
         if (Input.GetTouch(index).phase == TouchPhase.Began)
-          GUI.color = Color.green;
+          this.guiTexture.color = Color.green;
         if (Input.GetTouch(index).phase == TouchPhase.Ended)
-          GUI.color = Color.gray;
+          this.guiTexture.color = Color.gray;
       }
     }
   }

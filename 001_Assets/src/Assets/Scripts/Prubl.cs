@@ -4,6 +4,6 @@ public class Prubl : MonoBehaviour {
 
 	public float floatable = 100.0f;
 	void Update () {
-		camera.orthographicSize = (float)Screen.height * gameObject.camera.rect.height / floatable / 2.0f;		
+		camera.orthographicSize = Screen.height * gameObject.camera.rect.height / floatable / 2.0f;		
 	}
 }

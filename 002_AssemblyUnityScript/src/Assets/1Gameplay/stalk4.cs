@@ -64,7 +64,6 @@ public class stalk4 : MonoBehaviour
 	
 	public virtual void Update()
 	{
-		bool d = true;
 		if (GameObject.Find("cubik").transform.position.y == 1)
 		{
 			all = CheckpointsPassed - DistanceToCheckpoint/1000;
@@ -73,7 +72,7 @@ public class stalk4 : MonoBehaviour
 			bestmin = Mathf.FloorToInt(bestlap/60);
 			bestsec = Mathf.FloorToInt(bestlap - bestmin * 60);
 			besttime = string.Format("{0:0}:{1:00}", bestmin, bestsec);
-			if (GameObject.Find("cubik").transform.position.y == 1 && alls == d)
+			if (GameObject.Find("cubik").transform.position.y == 1 && alls)
 			{
 				Times += Time.deltaTime;
 				minutes = Mathf.FloorToInt(Times/60);
@@ -138,7 +137,7 @@ public class stalk4 : MonoBehaviour
 				Checkpoint10.active = false;
 				Checkpoint11.active = true;
 				NextCheckpoint = Checkpoint11.transform;
-				if (IsFirstLap == d)
+				if (IsFirstLap)
 				{
 					bestlap = Times - Time.deltaTime;
 					IsFirstLap = false;
@@ -203,27 +202,27 @@ public class stalk4 : MonoBehaviour
 			{
 				alls = false;
 				Checkpoint20.active = false;
-				if ((PositionTracker.GetComponent(typeof(PositionPlayers)) as PositionPlayers).all4 == (PositionTracker.GetComponent(typeof(PositionPlayers)) as PositionPlayers).position[4] && star == d)
+				if ((PositionTracker.GetComponent(typeof(PositionPlayers)) as PositionPlayers).all4 == (PositionTracker.GetComponent(typeof(PositionPlayers)) as PositionPlayers).position[4] && star)
 				{
 					CheckpointsPassed += 15;
 					star = false;
 				}
-				if ((PositionTracker.GetComponent(typeof(PositionPlayers)) as PositionPlayers).all4 == (PositionTracker.GetComponent(typeof(PositionPlayers)) as PositionPlayers).position[3] && star == d)
+				if ((PositionTracker.GetComponent(typeof(PositionPlayers)) as PositionPlayers).all4 == (PositionTracker.GetComponent(typeof(PositionPlayers)) as PositionPlayers).position[3] && star)
 				{
 					CheckpointsPassed += 10;
 					star = false;
 				}
-				if ((PositionTracker.GetComponent(typeof(PositionPlayers)) as PositionPlayers).all4 == (PositionTracker.GetComponent(typeof(PositionPlayers)) as PositionPlayers).position[2] && star == d)
+				if ((PositionTracker.GetComponent(typeof(PositionPlayers)) as PositionPlayers).all4 == (PositionTracker.GetComponent(typeof(PositionPlayers)) as PositionPlayers).position[2] && star)
 				{
 					CheckpointsPassed += 5;
 					star = false;
 				}
-				if ((PositionTracker.GetComponent(typeof(PositionPlayers)) as PositionPlayers).all4 == (PositionTracker.GetComponent(typeof(PositionPlayers)) as PositionPlayers).position[1] && star == d)
+				if ((PositionTracker.GetComponent(typeof(PositionPlayers)) as PositionPlayers).all4 == (PositionTracker.GetComponent(typeof(PositionPlayers)) as PositionPlayers).position[1] && star)
 				{
 					CheckpointsPassed += 3;
 					star = false;
 				}
-				if (IsSecondLap == d && !(Times - bestlap >= bestlap))
+				if (IsSecondLap && !(Times - bestlap >= bestlap))
 				{
 					bestlap = Times - bestlap;
 					IsSecondLap = false;

@@ -46,10 +46,9 @@ public class RaceStartCountdown : MonoBehaviour
 		textPosition.x = 0.4f;
 		CountdownText.transform.position = textPosition;
 		CountdownText.text = "GO";
-		int d = 1;
-		Vector3 g = cubik.position;
-		g.y = d;
-		cubik.position = g;
+		Vector3 cubikPosition = cubik.position;
+		cubikPosition.y = 1;
+		cubik.position = cubikPosition;
 		audio.PlayOneShot(StartClip);
 		yield return new WaitForSeconds(0.5f);
 		Destroy(gameObject, 0f);

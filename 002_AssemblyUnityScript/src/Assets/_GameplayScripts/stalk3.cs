@@ -226,10 +226,9 @@ public class stalk3 : MonoBehaviour
 	
 	public virtual void Update()
 	{
-		bool d = true;
 		if (GameObject.Find("cubik").transform.position.y == 1)
 		{
-			if (userespawn == d && resp == d)
+			if (userespawn && resp)
 			{
 				retime -= Time.deltaTime;
 				if (!(retime >= 0))
@@ -244,7 +243,7 @@ public class stalk3 : MonoBehaviour
 			bestmin = Mathf.FloorToInt(bestlap/60);
 			bestsec = Mathf.FloorToInt(bestlap - bestmin * 60);
 			besttime = string.Format("{0:0}:{1:00}", bestmin, bestsec);
-			if (GameObject.Find("cubik").transform.position.y == 1 && alls == d)
+			if (GameObject.Find("cubik").transform.position.y == 1 && alls)
 			{
 				Times += Time.deltaTime;
 				minutes = Mathf.FloorToInt(Times/60);
@@ -309,7 +308,7 @@ public class stalk3 : MonoBehaviour
 				Checkpoint10.active = false;
 				Checkpoint11.active = true;
 				NextCheckpoint = Checkpoint11.transform;
-				if (IsFirstLap == d)
+				if (IsFirstLap)
 				{
 					bestlap = Times - Time.deltaTime;
 					IsFirstLap = false;
@@ -374,27 +373,27 @@ public class stalk3 : MonoBehaviour
 			{
 				alls = false;
 				Checkpoint20.active = false;
-				if ((PositionTracker.GetComponent(typeof(PositionPlayers)) as PositionPlayers).all3 == (PositionTracker.GetComponent(typeof(PositionPlayers)) as PositionPlayers).position[4] && star == d)
+				if ((PositionTracker.GetComponent(typeof(PositionPlayers)) as PositionPlayers).all3 == (PositionTracker.GetComponent(typeof(PositionPlayers)) as PositionPlayers).position[4] && star)
 				{
 					CheckpointsPassed += 15;
 					star = false;
 				}
-				if ((PositionTracker.GetComponent(typeof(PositionPlayers)) as PositionPlayers).all3 == (PositionTracker.GetComponent(typeof(PositionPlayers)) as PositionPlayers).position[3] && star == d)
+				if ((PositionTracker.GetComponent(typeof(PositionPlayers)) as PositionPlayers).all3 == (PositionTracker.GetComponent(typeof(PositionPlayers)) as PositionPlayers).position[3] && star)
 				{
 					CheckpointsPassed += 10;
 					star = false;
 				}
-				if ((PositionTracker.GetComponent(typeof(PositionPlayers)) as PositionPlayers).all3 == (PositionTracker.GetComponent(typeof(PositionPlayers)) as PositionPlayers).position[2] && star == d)
+				if ((PositionTracker.GetComponent(typeof(PositionPlayers)) as PositionPlayers).all3 == (PositionTracker.GetComponent(typeof(PositionPlayers)) as PositionPlayers).position[2] && star)
 				{
 					CheckpointsPassed += 5;
 					star = false;
 				}
-				if ((PositionTracker.GetComponent(typeof(PositionPlayers)) as PositionPlayers).all3 == (PositionTracker.GetComponent(typeof(PositionPlayers)) as PositionPlayers).position[1] && star == d)
+				if ((PositionTracker.GetComponent(typeof(PositionPlayers)) as PositionPlayers).all3 == (PositionTracker.GetComponent(typeof(PositionPlayers)) as PositionPlayers).position[1] && star)
 				{
 					CheckpointsPassed += 3;
 					star = false;
 				}
-				if (IsSecondLap == d && !(Times - bestlap >= bestlap))
+				if (IsSecondLap && !(Times - bestlap >= bestlap))
 				{
 					bestlap = Times - bestlap;
 					IsSecondLap = false;

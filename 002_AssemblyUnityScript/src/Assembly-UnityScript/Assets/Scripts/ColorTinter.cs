@@ -8,7 +8,7 @@ public class ColorTinter : MonoBehaviour
 
   public ColorTinter()
   {
-    this.color = (Color32) new Color(0.5f, 1f, 0.1f, 0.5f);
+    this.color = new Color(0.5f, 1f, 0.1f, 0.5f);
   }
 
   public virtual void Start()
@@ -17,7 +17,7 @@ public class ColorTinter : MonoBehaviour
 
   public virtual void Update()
   {
-    this.guiText.material.color = (Color) this.color;
+    this.guiText.material.color = this.color;
   }
 
   public virtual void Main()

@@ -15,17 +15,17 @@ public class GameEnder : MonoBehaviour
 
   public virtual IEnumerator Start()
   {
-    yield return (object) new WaitForSeconds(2f);
+    yield return new WaitForSeconds(2f);
     this.Destr();
   }
 
   public virtual void Destr()
   {
     Time.timeScale = 0.0f;
-    UnityEngine.Object.Destroy((UnityEngine.Object) GameObject.Find("Player Relative Controls"), 0.0f);
+    UnityEngine.Object.Destroy(GameObject.Find("Player Relative Controls"), 0.0f);
     ((Behaviour) GameObject.Find("mCams").GetComponent(typeof (ChangCamers))).enabled = false;
-    Rigidbody rigidbody = UnityEngine.Object.Instantiate((UnityEngine.Object) this.bullet, this.startPoint.position, this.startPoint.rotation) as Rigidbody;
-    UnityEngine.Object.Instantiate((UnityEngine.Object) this.levelSuccess);
+    UnityEngine.Object.Instantiate(this.bullet, this.startPoint.position, this.startPoint.rotation);
+    UnityEngine.Object.Instantiate(this.levelSuccess);
   }
 
   public virtual void Main()

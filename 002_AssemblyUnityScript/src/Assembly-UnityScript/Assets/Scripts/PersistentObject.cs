@@ -14,7 +14,7 @@ public class PersistentObject : MonoBehaviour
 
   public virtual void Awake()
   {
-    UnityEngine.Object.DontDestroyOnLoad((UnityEngine.Object) this.gameObject);
+    UnityEngine.Object.DontDestroyOnLoad(this.gameObject);
   }
 
   public virtual void Main()

@@ -23,24 +23,24 @@ public class controlchange : MonoBehaviour
   public virtual void Update()
   {
     if (controlchange.PressCount >= 100)
-      UnityEngine.Object.Destroy((UnityEngine.Object) GameObject.Find("timer"));
-    if ((double) this.camt == 0.0)
+      UnityEngine.Object.Destroy(GameObject.Find("timer"));
+    if (this.camt == 0f)
     {
       this.control1.active = true;
       this.control2.active = false;
     }
-    if ((double) this.camt == 1.0)
+    if (this.camt == 1f)
     {
       this.control1.active = false;
       this.control2.active = true;
     }
-    if ((double) this.camt == 2.0)
+    if (this.camt == 2f)
       this.camt = 0.0f;
     if (Input.touches.Length <= 0)
       return;
     for (int index = 0; index < Input.touchCount; ++index)
     {
-      if (this.guiTexture.HitTest((Vector3) Input.GetTouch(index).position, (Camera) null))
+      if (this.guiTexture.HitTest(Input.GetTouch(index).position, null))
       {
         if (Input.GetTouch(index).phase == TouchPhase.Began)
         {

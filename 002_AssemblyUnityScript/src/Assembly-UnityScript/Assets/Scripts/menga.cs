@@ -17,7 +17,7 @@ public class menga : MonoBehaviour
   public virtual void Update()
   {
     this.Timer += Time.deltaTime;
-    if ((double) this.Timer < 2.0)
+    if (this.Timer < 2f)
       return;
     this.Timer = 0.0f;
   }

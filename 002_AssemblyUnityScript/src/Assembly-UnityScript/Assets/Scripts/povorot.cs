@@ -23,7 +23,7 @@ public class povorot : MonoBehaviour
     }
     if (touchingCount <= 0)
       return;
-    MonoBehaviour.print((object) RuntimeServices.op_Addition(RuntimeServices.op_Addition("User has ", (object) touchingCount), " finger(s) touching the screen"));
+    MonoBehaviour.print(RuntimeServices.op_Addition(RuntimeServices.op_Addition("User has ", touchingCount), " finger(s) touching the screen"));
   }
 
   public virtual void Main()

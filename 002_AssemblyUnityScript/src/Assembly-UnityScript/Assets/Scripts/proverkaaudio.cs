@@ -12,16 +12,16 @@ public class proverkaaudio : MonoBehaviour
 
   public virtual void Awake()
   {
-    ((Behaviour) this.audios).enabled = false;
+    this.audios.enabled = false;
   }
 
   public virtual void Update()
   {
-    if ((double) GameObject.Find("cubik").transform.position.y == 1.0)
-      ((Behaviour) this.audios).enabled = true;
-    if ((double) GameObject.Find("cubik").transform.position.y == 1.0)
+    if (GameObject.Find("cubik").transform.position.y == 1f)
+      this.audios.enabled = true;
+    if (GameObject.Find("cubik").transform.position.y == 1f)
       return;
-    ((Behaviour) this.audios).enabled = false;
+    this.audios.enabled = false;
   }
 
   public virtual void Main()

@@ -15,20 +15,19 @@ public class proverkaaudio1 : MonoBehaviour
   public virtual IEnumerator Start()
   {
     this.ready = false;
-    yield return (object) new WaitForSeconds(4f);
+    yield return new WaitForSeconds(4f);
     this.ready = true;
   }
 
   public virtual void Update()
   {
-    bool flag = true;
-    if (this.ready != flag)
+    if (!this.ready)
       return;
-    if ((double) GameObject.Find("cubik").transform.position.y == 1.0)
-      ((Behaviour) this.audios).enabled = true;
-    if ((double) GameObject.Find("cubik").transform.position.y == 1.0)
+    if (GameObject.Find("cubik").transform.position.y == 1f)
+      this.audios.enabled = true;
+    if (GameObject.Find("cubik").transform.position.y == 1f)
       return;
-    ((Behaviour) this.audios).enabled = false;
+    this.audios.enabled = false;
   }
 
   public virtual void Main()

@@ -1,5 +1,4 @@
 using System;
-using System.Collections;
 using UnityEngine;
 
 [Serializable]
@@ -81,142 +80,141 @@ public partial class pstalk : MonoBehaviour
 
   public virtual void Update()
   {
-    bool flag = true;
-    this.totaltime = string.Format("{0:0}:{1:00}", (object) this.minutes, (object) this.seconds);
+    this.totaltime = string.Format("{0:0}:{1:00}", this.minutes, this.seconds);
     this.bestmin = Mathf.FloorToInt(this.bestlap / 60f);
-    this.bestsec = (float) Mathf.FloorToInt(this.bestlap - this.bestmin * 60f);
-    this.besttime = string.Format("{0:0}:{1:00}", (object) this.bestmin, (object) this.bestsec);
+    this.bestsec = Mathf.FloorToInt(this.bestlap - this.bestmin * 60f);
+    this.besttime = string.Format("{0:0}:{1:00}", this.bestmin, this.bestsec);
     this.guiTime.text = string.Empty + this.totaltime;
-    if ((double) GameObject.Find("cubik").transform.position.y == 1.0)
+    if (GameObject.Find("cubik").transform.position.y == 1f)
     {
       this.Times += Time.deltaTime;
       this.minutes = Mathf.FloorToInt(this.Times / 60f);
-      this.seconds = (float) Mathf.FloorToInt(this.Times - this.minutes * 60f);
+      this.seconds = Mathf.FloorToInt(this.Times - this.minutes * 60f);
     }
     this.all = this.CheckpointsPassed - this.DistanceToCheckpoint / 1000f;
     this.DistanceToCheckpoint = Vector3.Distance(this.cube.position, this.CurrentCheckpoint.position);
-    if ((double) this.CheckpointsPassed == 1.0)
+    if (this.CheckpointsPassed == 1f)
     {
       this.Checkpoint1.active = false;
       this.Checkpoint2.active = true;
       this.CurrentCheckpoint = this.Checkpoint2.transform;
     }
-    if ((double) this.CheckpointsPassed == 2.0)
+    if (this.CheckpointsPassed == 2f)
     {
       this.Checkpoint2.active = false;
       this.Checkpoint3.active = true;
       this.CurrentCheckpoint = this.Checkpoint3.transform;
     }
-    if ((double) this.CheckpointsPassed == 3.0)
+    if (this.CheckpointsPassed == 3f)
     {
       this.Checkpoint3.active = false;
       this.Checkpoint4.active = true;
       this.CurrentCheckpoint = this.Checkpoint4.transform;
     }
-    if ((double) this.CheckpointsPassed == 4.0)
+    if (this.CheckpointsPassed == 4f)
     {
       this.Checkpoint4.active = false;
       this.Checkpoint5.active = true;
       this.CurrentCheckpoint = this.Checkpoint5.transform;
     }
-    if ((double) this.CheckpointsPassed == 5.0)
+    if (this.CheckpointsPassed == 5f)
     {
       this.Checkpoint5.active = false;
       this.Checkpoint6.active = true;
       this.CurrentCheckpoint = this.Checkpoint6.transform;
     }
-    if ((double) this.CheckpointsPassed == 6.0)
+    if (this.CheckpointsPassed == 6f)
     {
       this.Checkpoint6.active = false;
       this.Checkpoint7.active = true;
       this.CurrentCheckpoint = this.Checkpoint7.transform;
     }
-    if ((double) this.CheckpointsPassed == 7.0)
+    if (this.CheckpointsPassed == 7f)
     {
       this.Checkpoint7.active = false;
       this.Checkpoint8.active = true;
       this.CurrentCheckpoint = this.Checkpoint8.transform;
     }
-    if ((double) this.CheckpointsPassed == 8.0)
+    if (this.CheckpointsPassed == 8f)
     {
       this.Checkpoint8.active = false;
       this.Checkpoint9.active = true;
       this.CurrentCheckpoint = this.Checkpoint9.transform;
     }
-    if ((double) this.CheckpointsPassed == 9.0)
+    if (this.CheckpointsPassed == 9f)
     {
       this.Checkpoint9.active = false;
       this.Checkpoint10.active = true;
       this.CurrentCheckpoint = this.Checkpoint10.transform;
     }
-    if ((double) this.CheckpointsPassed == 10.0)
+    if (this.CheckpointsPassed == 10f)
     {
       this.Checkpoint10.active = false;
       this.Checkpoint11.active = true;
       this.CurrentCheckpoint = this.Checkpoint11.transform;
       this.LapText.text = "Lap 2/2";
-      if (this.FirstLapDone == flag)
+      if (this.FirstLapDone)
       {
         this.bestlap = this.Times - Time.deltaTime;
         this.FirstLapDone = false;
         this.SecondLapDone = true;
       }
     }
-    if ((double) this.CheckpointsPassed == 11.0)
+    if (this.CheckpointsPassed == 11f)
     {
       this.Checkpoint11.active = false;
       this.Checkpoint12.active = true;
       this.CurrentCheckpoint = this.Checkpoint12.transform;
     }
-    if ((double) this.CheckpointsPassed == 12.0)
+    if (this.CheckpointsPassed == 12f)
     {
       this.Checkpoint12.active = false;
       this.Checkpoint13.active = true;
       this.CurrentCheckpoint = this.Checkpoint13.transform;
     }
-    if ((double) this.CheckpointsPassed == 13.0)
+    if (this.CheckpointsPassed == 13f)
     {
       this.Checkpoint13.active = false;
       this.Checkpoint14.active = true;
       this.CurrentCheckpoint = this.Checkpoint14.transform;
     }
-    if ((double) this.CheckpointsPassed == 14.0)
+    if (this.CheckpointsPassed == 14f)
     {
       this.Checkpoint14.active = false;
       this.Checkpoint15.active = true;
       this.CurrentCheckpoint = this.Checkpoint15.transform;
     }
-    if ((double) this.CheckpointsPassed == 15.0)
+    if (this.CheckpointsPassed == 15f)
     {
       this.Checkpoint15.active = false;
       this.Checkpoint16.active = true;
       this.CurrentCheckpoint = this.Checkpoint16.transform;
     }
-    if ((double) this.CheckpointsPassed == 16.0)
+    if (this.CheckpointsPassed == 16f)
     {
       this.Checkpoint16.active = false;
       this.Checkpoint17.active = true;
       this.CurrentCheckpoint = this.Checkpoint17.transform;
     }
-    if ((double) this.CheckpointsPassed == 17.0)
+    if (this.CheckpointsPassed == 17f)
     {
       this.Checkpoint17.active = false;
       this.Checkpoint18.active = true;
       this.CurrentCheckpoint = this.Checkpoint18.transform;
     }
-    if ((double) this.CheckpointsPassed == 18.0)
+    if (this.CheckpointsPassed == 18f)
     {
       this.Checkpoint18.active = false;
       this.Checkpoint19.active = true;
       this.CurrentCheckpoint = this.Checkpoint19.transform;
     }
-    if ((double) this.CheckpointsPassed == 19.0)
+    if (this.CheckpointsPassed == 19f)
     {
       this.Checkpoint19.active = false;
       this.Checkpoint20.active = true;
       this.CurrentCheckpoint = this.Checkpoint20.transform;
     }
-    if ((double) this.CheckpointsPassed != 20.0)
+    if (this.CheckpointsPassed != 20f)
       return;
     Vector3 interfacePosition = this.interfac.transform.position;
     interfacePosition.y = 5000f;
@@ -226,40 +224,39 @@ public partial class pstalk : MonoBehaviour
     cubikPosition.y = 0.0f;
     GameObject.Find("cubik").transform.position = cubikPosition;
     this.endpos.active = true;
-    if ((double) ((PositionPlayers) this.gameapos.GetComponent(typeof (PositionPlayers))).playerpos > 1.0)
+    if (((PositionPlayers) this.gameapos.GetComponent(typeof (PositionPlayers))).playerpos > 1)
       this.endpos.guiText.material.color = Color.white;
-    if ((double) ((PositionPlayers) this.gameapos.GetComponent(typeof (PositionPlayers))).playerpos == 1.0)
+    if (((PositionPlayers) this.gameapos.GetComponent(typeof (PositionPlayers))).playerpos == 1)
     {
       this.endpos.guiText.material.color = Color.yellow;
       this.endpos.guiText.text = string.Empty + ((PositionPlayers) this.gameapos.GetComponent(typeof (PositionPlayers))).playerpos + "st";
     }
-    if ((double) ((PositionPlayers) this.gameapos.GetComponent(typeof (PositionPlayers))).playerpos == 2.0)
+    if (((PositionPlayers) this.gameapos.GetComponent(typeof (PositionPlayers))).playerpos == 2)
       this.endpos.guiText.text = string.Empty + ((PositionPlayers) this.gameapos.GetComponent(typeof (PositionPlayers))).playerpos + "nd";
-    if ((double) ((PositionPlayers) this.gameapos.GetComponent(typeof (PositionPlayers))).playerpos == 3.0)
+    if (((PositionPlayers) this.gameapos.GetComponent(typeof (PositionPlayers))).playerpos == 3)
       this.endpos.guiText.text = string.Empty + ((PositionPlayers) this.gameapos.GetComponent(typeof (PositionPlayers))).playerpos + "rd";
-    IEnumerator enumerator = this.yieldends();
-    this.StartCoroutine_Auto(enumerator);
-    if (this.SecondLapDone == flag && (double) this.Times - (double) this.bestlap < (double) this.bestlap)
+    this.StartCoroutine_Auto(this.yieldends());
+    if (this.SecondLapDone && (double) this.Times - (double) this.bestlap < (double) this.bestlap)
     {
       this.bestlap = this.Times - this.bestlap;
       this.SecondLapDone = false;
     }
-    if ((double) ((PositionPlayers) this.OwnPlayer.GetComponent(typeof (PositionPlayers))).Pall == (double) ((PositionPlayers) this.OwnPlayer.GetComponent(typeof (PositionPlayers))).position[4] && this.star == flag)
+    if (((PositionPlayers) this.OwnPlayer.GetComponent(typeof (PositionPlayers))).Pall == ((PositionPlayers) this.OwnPlayer.GetComponent(typeof (PositionPlayers))).position[4] && this.star)
     {
       this.CheckpointsPassed += 15f;
       this.star = false;
     }
-    if ((double) ((PositionPlayers) this.OwnPlayer.GetComponent(typeof (PositionPlayers))).Pall == (double) ((PositionPlayers) this.OwnPlayer.GetComponent(typeof (PositionPlayers))).position[3] && this.star == flag)
+    if (((PositionPlayers) this.OwnPlayer.GetComponent(typeof (PositionPlayers))).Pall == ((PositionPlayers) this.OwnPlayer.GetComponent(typeof (PositionPlayers))).position[3] && this.star)
     {
       this.CheckpointsPassed += 10f;
       this.star = false;
     }
-    if ((double) ((PositionPlayers) this.OwnPlayer.GetComponent(typeof (PositionPlayers))).Pall == (double) ((PositionPlayers) this.OwnPlayer.GetComponent(typeof (PositionPlayers))).position[2] && this.star == flag)
+    if (((PositionPlayers) this.OwnPlayer.GetComponent(typeof (PositionPlayers))).Pall == ((PositionPlayers) this.OwnPlayer.GetComponent(typeof (PositionPlayers))).position[2] && this.star)
     {
       this.CheckpointsPassed += 5f;
       this.star = false;
     }
-    if ((double) ((PositionPlayers) this.OwnPlayer.GetComponent(typeof (PositionPlayers))).Pall != (double) ((PositionPlayers) this.OwnPlayer.GetComponent(typeof (PositionPlayers))).position[1] || this.star != flag)
+    if (((PositionPlayers) this.OwnPlayer.GetComponent(typeof (PositionPlayers))).Pall != ((PositionPlayers) this.OwnPlayer.GetComponent(typeof (PositionPlayers))).position[1] || !this.star)
       return;
     this.CheckpointsPassed += 3f;
     this.star = false;

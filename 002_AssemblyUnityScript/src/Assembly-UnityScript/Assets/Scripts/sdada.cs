@@ -18,10 +18,10 @@ public class sdada : MonoBehaviour
 
   public virtual void Awake()
   {
-    this.sWidth = (float) Screen.width;
-    this.sHeight = (float) Screen.height;
-    this.guiRatioX = this.sWidth / 1920f * (float) this.sizegui;
-    this.guiRatioY = this.sHeight / 1080f * (float) this.sizegui;
+    this.sWidth = Screen.width;
+    this.sHeight = Screen.height;
+    this.guiRatioX = this.sWidth / 1920f * this.sizegui;
+    this.guiRatioY = this.sHeight / 1080f * this.sizegui;
     this.GUIsF = new Vector3(this.guiRatioX, this.guiRatioY, 1f);
   }
 

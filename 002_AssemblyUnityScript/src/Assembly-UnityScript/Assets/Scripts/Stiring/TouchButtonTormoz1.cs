@@ -10,13 +10,13 @@ public class TouchButtonTormoz1 : MonoBehaviour
 
   public virtual void Update()
   {
-    if ((double) GameObject.Find("io").transform.position.y != 1.0)
+    if (GameObject.Find("io").transform.position.y != 1f)
       return;
     if (Input.touches.Length <= 0)
       return;
     for (int index = 0; index < Input.touchCount; ++index)
     {
-      if (this.guiTexture.HitTest((Vector3) Input.GetTouch(index).position, (Camera) null))
+      if (this.guiTexture.HitTest(Input.GetTouch(index).position, null))
       {
         if (Input.GetTouch(index).phase == TouchPhase.Began)
           this.guiTexture.color = Color.green;

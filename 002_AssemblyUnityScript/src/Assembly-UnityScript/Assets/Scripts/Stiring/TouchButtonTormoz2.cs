@@ -14,7 +14,7 @@ public class TouchButtonTormoz2 : MonoBehaviour
       return;
     for (int index = 0; index < Input.touchCount; ++index)
     {
-      if (this.guiTexture.HitTest((Vector3) Input.GetTouch(index).position, (Camera) null))
+      if (this.guiTexture.HitTest(Input.GetTouch(index).position, null))
       {
         if (Input.GetTouch(index).phase == TouchPhase.Began)
           this.guiTexture.color = new Color(0.6f, 1f, 0.1f, 0.5f);

@@ -120,7 +120,7 @@ public class tik : MonoBehaviour {
         public void loadLevel(string level) {
                 isLoading = true;
                 StartCoroutine(loadLevelRoutine(level));
-                StartCoroutine(lv(level));
+                StartCoroutine(loadLevelAdditiveRoutine(level));
                 curLevel = level;
                 Time.timeScale = 1;
 		   barTrue = true;
@@ -128,7 +128,7 @@ public class tik : MonoBehaviour {
 		
         }
 
-        IEnumerator lv(string level)
+        IEnumerator loadLevelAdditiveRoutine(string level)
         {
                 Debug.Log("Loading ...");
                 asyncOperation = Application.LoadLevelAdditiveAsync(level);

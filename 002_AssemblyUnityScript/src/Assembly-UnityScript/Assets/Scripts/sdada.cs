@@ -9,7 +9,7 @@ public class sdada : MonoBehaviour
   private float guiRatioY;
   private float sWidth;
   private float sHeight;
-  private Vector3 GUIsF;
+  private Vector3 guiScale;
   public int sizegui;
 
   public sdada()
@@ -22,13 +22,13 @@ public class sdada : MonoBehaviour
     this.sHeight = Screen.height;
     this.guiRatioX = this.sWidth / 1920f * this.sizegui;
     this.guiRatioY = this.sHeight / 1080f * this.sizegui;
-    this.GUIsF = new Vector3(this.guiRatioX, this.guiRatioY, 1f);
+    this.guiScale = new Vector3(this.guiRatioX, this.guiRatioY, 1f);
   }
 
   public virtual void OnGUI()
   {
     GUI.skin = this.skinGui;
-    GUI.matrix = Matrix4x4.TRS(new Vector3(this.GUIsF.x, this.GUIsF.y, 0.0f), Quaternion.identity, this.GUIsF);
+    GUI.matrix = Matrix4x4.TRS(new Vector3(this.guiScale.x, this.guiScale.y, 0.0f), Quaternion.identity, this.guiScale);
     GUI.Button(new Rect(1f, 4f, 50f, 51f), "hello");
   }
 
